@@ -1,0 +1,7 @@
+/// <summary>
+/// Modes of UserInterface
+/// </summary>
+public enum InterfaceMode {
+	Level,
+	Win
+}
