@@ -14,15 +14,16 @@ public class CameraLink : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		// Starts as the camera's own position, then tracks it, so each frame only the target's
+		// Starts as the target's position, then tracks it, so each frame only the target's
 		// movement since the last frame is applied.
-		difference = new Vector3(transform.position.x, transform.position.y, transform.position.z);
+		difference = new Vector3(Target.position.x, Target.position.y, Target.position.z);
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		
-		// Per-frame offset: e.g. target x 5 and tracked x 3 give a 2 unit shift of the camera.
+		// Target's movement since the last frame: e.g. target x 5 and tracked x 3 give a 2 unit
+		// shift of the camera.
 		local = new Vector3 (Target.transform.position.x - difference.x ,
 		                           Target.transform.position.y - difference.y,
 		                           0);
@@ -34,7 +35,7 @@ public class CameraLink : MonoBehaviour {
 
 		transform.position = transform.position + local;
 	
-		// Keeps difference equal to the camera position so the next frame's offset is relative.
+		// Keeps difference equal to the target position so the next frame's offset is relative.
 		difference = difference + local;
 	}
 }

@@ -336,11 +336,11 @@ public static class Interface
         foreach (Touch t in Input.touches)
         {
             // Touch y starts at the bottom, GUI y at the top, so the rect is flipped against the
-            // full screen height.
+            // screen height.
             if (t.position.x>=rect.x)
                 if (t.position.x<=rect.x+rect.width)
-                    if (t.position.y>=(fullScreen.height-rect.y-rect.height))
-                        if (t.position.y<=(fullScreen.height-rect.y))
+                    if (t.position.y>=(Screen.height-rect.y-rect.height))
+                        if (t.position.y<=(Screen.height-rect.y))
                         {
                             return true;
                         }

@@ -28,6 +28,21 @@ public abstract class SceneTest
 			Engine.Step(Step);
 	}
 
+	// Steps frames until the condition holds, at most a thousand
+	protected static void FramesUntil(System.Func<bool> condition)
+	{
+		for (int i = 0; i < 1000 && !condition(); i++)
+			Engine.Step(Step);
+	}
+
+	// Points Resources at a folder of the test's own whose banner is shown
+	protected static void ShowBanner()
+	{
+		Resources.path = System.IO.Directory.CreateTempSubdirectory().FullName;
+		System.IO.File.WriteAllText(System.IO.Path.Combine(Resources.path, "banner.txt"), "true");
+		Interface.Reinit();
+	}
+
 	protected static GUI.Drawn[] Drawn(string kind)
 	{
 		return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(GUI.drawn, d => d.Kind == kind));
