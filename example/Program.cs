@@ -103,8 +103,11 @@ public static class Program
 					Scenes.Facing(spline.target.GetComponent<CharacterScript>()), spline.curve.GetPoint(0.5f));
 		}
 
+		// As the engine would, builds the scene that the loader named: 1 is the level
 		LevelLoader.LoadLevel(0);
 		Console.WriteLine("loaded scene {0}", Application.loadedLevel);
+		if (Application.loadedLevel != 1)
+			return;
 		CharacterScript character = Scenes.Level();
 		Input.keys.Add(KeyCode.RightArrow);
 		int step = 0;

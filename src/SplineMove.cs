@@ -56,6 +56,7 @@ public class SplineMove : MonoBehaviour {
 				// Spheres spawn far off-screen until a curve point is assigned.
 				spheres[i] = (GameObject)Instantiate(spherePrefab, new Vector3(-9999, -9999, -9999), Quaternion.identity);
 			}
+			isPreviewEnabled = true;
 		}
 		if(target!=null)
 			targetLastPosition = target.position;
@@ -85,8 +86,8 @@ public class SplineMove : MonoBehaviour {
 				for(int i=0; i<spheres.Length; i++)
 				{
 					// Spheres are spread evenly along t: with 40 spheres t grows by 0.025, giving
-					// 0 to 0.975; with fewer than 10 the integer division by zero throws.
-					spheres[i].transform.position = curve.GetPoint(i*0.1f/(spheres.Length/10));
+					// 0 to 0.975.
+					spheres[i].transform.position = curve.GetPoint((float)i/spheres.Length);
 				}
 			}
 			// targetLastPosition updates only while the preview is on, so with it off the curve is
