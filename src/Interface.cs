@@ -74,6 +74,7 @@ public static class Interface
        // Banner state comes from the "banner" text resource; a missing or unreadable file gives
        // false.
        BannerShow = GetBannerFromFile();//In private project it' false
+       SetBundleFromFile();
         
         // Sizes derive from the shorter screen side so layout scales the same in portrait and
         // landscape.

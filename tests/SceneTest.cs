@@ -19,7 +19,12 @@ public abstract class SceneTest
 		Input.mouseDown = false;
 		Resources.path = System.IO.Path.Combine(System.AppContext.BaseDirectory, "Resources");
 		Screen.SetResolution(640, 960, false);
+		Interface.UserFontName = string.Empty;
+		Localizator.defaultLanguage = SystemLanguage.English;
+		Interface.FontColor = Color.white;
 		Interface.Reinit();
+		// a frame with nothing held
+		Engine.Step(0);
 	}
 
 	protected static void Frames(int count)
