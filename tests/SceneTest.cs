@@ -43,7 +43,7 @@ public abstract class SceneTest
 	// Points Resources at a folder of the test's own whose banner is shown
 	protected static void ShowBanner()
 	{
-		Resources.path = System.IO.Directory.CreateTempSubdirectory().FullName;
+		Resources.path = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.AppContext.BaseDirectory, "BannerResources")).FullName;
 		System.IO.File.WriteAllText(System.IO.Path.Combine(Resources.path, "banner.txt"), "true");
 		Interface.Reinit();
 	}

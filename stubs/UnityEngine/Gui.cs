@@ -102,15 +102,20 @@ namespace UnityEngine
 
 		public static Object Load(string name)
 		{
-			return LoadAll(Path.GetDirectoryName(name)).FirstOrDefault(asset => asset.name == Path.GetFileName(name));
+			return Assets(Path.GetDirectoryName(name), Path.GetFileName(name) + ".*").FirstOrDefault();
 		}
 
 		public static Object[] LoadAll(string folder)
 		{
+			return Assets(folder, "*");
+		}
+
+		static Object[] Assets(string folder, string pattern)
+		{
 			string directory = Path.Combine(path, folder);
 			if (!Directory.Exists(directory))
 				return new Object[0];
-			return Directory.GetFiles(directory).Select(LoadFile).Where(asset => asset != null)
+			return Directory.GetFiles(directory, pattern).Select(LoadFile).Where(asset => asset != null)
 				.OrderBy(asset => asset.name, StringComparer.Ordinal).ToArray();
 		}
 
