@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -10,6 +11,7 @@ using Xunit;
 public abstract class SceneTest
 {
 	protected const float Step = 0.02f;
+	static readonly string gameResources = Resources.path;
 
 	protected SceneTest()
 	{
@@ -17,7 +19,7 @@ public abstract class SceneTest
 		Input.keys.Clear();
 		Input.touches = new Touch[0];
 		Input.mouseDown = false;
-		Resources.path = System.IO.Path.Combine(System.AppContext.BaseDirectory, "Resources");
+		Resources.path = gameResources;
 		Screen.SetResolution(640, 960, false);
 		Interface.UserFontName = string.Empty;
 		Localizator.defaultLanguage = SystemLanguage.English;
@@ -50,6 +52,6 @@ public abstract class SceneTest
 
 	protected static GUI.Drawn[] Drawn(string kind)
 	{
-		return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(GUI.drawn, d => d.Kind == kind));
+		return GUI.drawn.Where(d => d.Kind == kind).ToArray();
 	}
 }
