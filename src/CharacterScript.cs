@@ -108,7 +108,7 @@ public class CharacterScript : MonoBehaviour {
 		{
 			jumpTimer = 0;
 			
-			rigidbody.AddForce(new Vector3(0,JumpSpeed*Time.deltaTime,0));
+			rigidbody.AddForce(new Vector3(0,JumpSpeed*Time.fixedDeltaTime,0));
 			
 			Anim.Play(JumpAnim.name);
 		}

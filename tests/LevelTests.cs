@@ -48,8 +48,14 @@ public class LevelTests : SceneTest
 		Assert.True(character.Anim.IsPlaying("Move"));
 
 		Frames(10);
-		Assert.Equal(character.JumpSpeed * Step * Step, character.rigidbody.velocity.y, 3);
+		float jump = character.JumpSpeed * Step * Step;
+		Assert.Equal(jump, character.rigidbody.velocity.y, 3);
 		Assert.True(character.Anim.IsPlaying("Jump"));
+
+		// at 20 frames a second the next jump is just as strong
+		for (int i = 0; i < 11; i++)
+			Engine.Step(0.05f);
+		Assert.Equal(2 * jump, character.rigidbody.velocity.y, 3);
 	}
 
 	[Fact]

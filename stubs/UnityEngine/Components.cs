@@ -6,10 +6,10 @@ namespace UnityEngine
 		public Vector3 velocity;
 		public float mass = 1;
 
-		// A force acts for the frame's step: velocity += force / mass x step.
+		// A force acts for one physics step, whatever the frame rate: velocity += force / mass x fixed step.
 		public void AddForce(Vector3 force)
 		{
-			velocity += force / mass * Time.deltaTime;
+			velocity += force / mass * Time.fixedDeltaTime;
 		}
 	}
 
