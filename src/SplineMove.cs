@@ -20,6 +20,9 @@ public class SplineMove : MonoBehaviour {
 	
 	Vector3 targetLastPosition;
 	
+	// Whether the spheres stand on the current curve; cleared when it is rebuilt or the preview hidden.
+	bool spheresOnCurve;
+	
 	GameObject[] spheres;
 
 	Vector3 center;
@@ -74,14 +77,14 @@ public class SplineMove : MonoBehaviour {
 		if(start!=null && start.position != startPos)
 			startPos = start.position;
 		
-		// The curve is rebuilt only when the target moved since the last check.
-		if(targetPos!=targetLastPosition)
+		// The curve is rebuilt when the target moved since the last check or the start left its first point.
+		if(targetPos!=targetLastPosition || startPos!=curve.a)
 		{
 			changeBezier();
 		}
 		if(isPreviewEnabled)
 		{
-			if(targetPos!=targetLastPosition)
+			if(targetPos!=targetLastPosition || !spheresOnCurve)
 			{
 				for(int i=0; i<spheres.Length; i++)
 				{
@@ -89,6 +92,7 @@ public class SplineMove : MonoBehaviour {
 					// 0 to 0.975.
 					spheres[i].transform.position = curve.GetPoint((float)i/spheres.Length);
 				}
+				spheresOnCurve = true;
 			}
 			// targetLastPosition updates only while the preview is on, so with it off the curve is
 			// rebuilt every frame once the target has moved.
@@ -108,6 +112,7 @@ public class SplineMove : MonoBehaviour {
 			transform.position, targetPos, direction.magnitude / 2);
 		center = somePosFromCenter + Vector3.up * direction.magnitude / 2;
 		curve = new Bezier3(startPos,center,targetPos); 
+		spheresOnCurve = false;
 	}
 	
 	private bool isPreviewEnabled;
@@ -127,6 +132,7 @@ public class SplineMove : MonoBehaviour {
 	public void HidePreview()
 	{
 		isPreviewEnabled = false;
+		spheresOnCurve = false;
 		// Spheres must exist; calling this before Start or ShowPreview created them throws.
 		for(int i=0; i<spheres.Length; i++)
 		{

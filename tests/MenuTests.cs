@@ -31,12 +31,17 @@ public class MenuTests : SceneTest
 	{
 		SplineMove spline = Scenes.Menu();
 		spline.SpheresCount = 5;
-		Frames(10);
+		// in the first frame the target has not moved yet
+		Frames(1);
 		GameObject[] spheres = Engine.scene.Where(o => o.name == "Sphere").ToArray();
+		Assert.Equal(spline.curve.GetPoint(0.2f), spheres[1].transform.position);
+		Frames(9);
 		Assert.Equal(5, spheres.Length);
 		for (int i = 0; i < spheres.Length; i++)
 			Assert.Equal(spline.curve.GetPoint(i / 5f), spheres[i].transform.position);
 
+		// the target stands still from here on
+		spline.target = null;
 		spline.HidePreview();
 		Frames(1);
 		Assert.All(spheres, s => Assert.Equal(new Vector3(-9999, -9999, -9999), s.transform.position));
