@@ -84,7 +84,7 @@ public class SplineMove : MonoBehaviour {
 		}
 		if(isPreviewEnabled)
 		{
-			if(targetPos!=targetLastPosition || !spheresOnCurve)
+			if(!spheresOnCurve)
 			{
 				for(int i=0; i<spheres.Length; i++)
 				{

@@ -34,9 +34,9 @@ public class MenuTests : SceneTest
 		// in the first frame the target has not moved yet
 		Frames(1);
 		GameObject[] spheres = Engine.scene.Where(o => o.name == "Sphere").ToArray();
+		Assert.Equal(5, spheres.Length);
 		Assert.Equal(spline.curve.GetPoint(0.2f), spheres[1].transform.position);
 		Frames(9);
-		Assert.Equal(5, spheres.Length);
 		for (int i = 0; i < spheres.Length; i++)
 			Assert.Equal(spline.curve.GetPoint(i / 5f), spheres[i].transform.position);
 
