@@ -15,9 +15,7 @@ public class CharacterAutoMover : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		prevPosition = new Vector3(Character.transform.position.x,
-		                           Character.transform.position.y,
-		                           Character.transform.position.z);
+		prevPosition = Character.transform.position;
 	}
 	
 	// Update is called once per frame
