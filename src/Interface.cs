@@ -161,22 +161,22 @@ public static class Interface
     {
         string FileName = "banner";
         TextAsset t;
-        bool t1;
+        bool bannerShown;
 
         try
         {
             t = (TextAsset)Resources.Load(FileName);
             // A missing resource or text that is not "true" or "false" throws here and falls to
             // the catch.
-            t1 = bool.Parse(t.text);
+            bannerShown = bool.Parse(t.text);
         }
         catch
         {
             Debug.LogError("Banner file not found");
-            t1 = false;
+            bannerShown = false;
         }
 
-        return t1;
+        return bannerShown;
     }
     
     //Get bundle name
@@ -236,7 +236,7 @@ public static class Interface
     //If current platform can be closed by "close" button
     public static bool IsClosable()
     {
-        return (!(Application.platform == RuntimePlatform.IPhonePlayer));
+        return Application.platform != RuntimePlatform.IPhonePlayer;
     }
     
     /// <summary>
@@ -270,17 +270,14 @@ public static class Interface
     {
         //Shadow = black at its own style
         Rect shadowRect = GetShadowRect(rect);
-        string shadowText = text;
         GUIStyle newShadowStyle = new GUIStyle(ShadowTextStyle);
         newShadowStyle.alignment = anchor;
-        GUI.Label(shadowRect, shadowText, newShadowStyle);
+        GUI.Label(shadowRect, text, newShadowStyle);
 
         //Main text = color style
-        Rect uiRect = rect;
-        string text2 = text;
         GUIStyle newUiStyle = new GUIStyle(TextStyle);
         newUiStyle.alignment = anchor;
-        GUI.Label(uiRect, text2, newUiStyle);
+        GUI.Label(rect, text, newUiStyle);
     }
 
     public static void ShadowLabel(Rect rect, string text)
