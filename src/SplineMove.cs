@@ -108,9 +108,9 @@ public class SplineMove : MonoBehaviour {
 		// The control point lies halfway from this object to the target, raised by half the
 		// distance: a target 10 units away puts it 5 along and 5 up.
 		var direction = targetPos - transform.position;
-		var somePosFromCenter = Vector3.MoveTowards(
+		var halfwayToTarget = Vector3.MoveTowards(
 			transform.position, targetPos, direction.magnitude / 2);
-		center = somePosFromCenter + Vector3.up * direction.magnitude / 2;
+		center = halfwayToTarget + Vector3.up * direction.magnitude / 2;
 		curve = new Bezier3(startPos,center,targetPos); 
 		spheresOnCurve = false;
 	}
@@ -141,7 +141,7 @@ public class SplineMove : MonoBehaviour {
 	}
 }
 
-public class Bezier3 : object{
+public class Bezier3 {
 	// Quadratic curve = three points
 	public Vector3 a;
 	public Vector3 b;
