@@ -11,7 +11,7 @@ public class RotatorScript : MonoBehaviour {
 	
 	// Speed and Direction of rotation
 	public float Speed=1;
-	public Vector3 RotateVector = new Vector3(0,1,0);
+	public Vector3 RotateVector = Vector3.up;
 	
 	// Use mesh center origin or real one
 	public bool BoundsCenterMode;
