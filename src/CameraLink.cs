@@ -35,8 +35,8 @@ public class CameraLink : MonoBehaviour {
 
 		transform.position = transform.position + targetShift;
 	
-		// Keeps trackedTargetPosition equal to the target position so the next frame's offset is
-		// relative.
+		// Keeps trackedTargetPosition equal to the target position (its z stays put under LockZ) so
+		// the next frame's offset is relative.
 		trackedTargetPosition = trackedTargetPosition + targetShift;
 	}
 }
